@@ -10,7 +10,7 @@ fi
 # Form3 builds its paths with backslashes; the registry value zip_file points it at stubs/unzip.
 export MONO_IOMAP=all
 export MONO_REGISTRY_PATH="$PWD/.registry"
-mkdir -p "$MONO_REGISTRY_PATH/LocalMachine/software/zennodor"
-echo "<values><value name=\"zip_file\" type=\"string\">$PWD/stubs/unzip</value></values>" \
-    > "$MONO_REGISTRY_PATH/LocalMachine/software/zennodor/values.xml"
+key="$MONO_REGISTRY_PATH/LocalMachine/software/zennodor"
+mkdir -p "$key"
+echo "<values><value name=\"zip_file\" type=\"string\">$PWD/stubs/unzip</value></values>" > "$key/values.xml"
 exec mono "$exe" "$@"
