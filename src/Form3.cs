@@ -181,6 +181,7 @@ namespace WindowsFormsApp2
             sb.AppendLine(";dev tap");
             sb.AppendLine("dev tun");
             sb.AppendLine(";dev-node MyTap");
+            sb.AppendLine("tun-mtu " + cfg.mtu);
             sb.AppendLine("");
 
             sb.AppendLine("proto "+proto);
@@ -250,7 +251,7 @@ namespace WindowsFormsApp2
             File.WriteAllText(ovpn_file, output);
         }
 
-        private void write_vpn_config(string cfg_path, config_class cfg)
+        private string write_vpn_config(string cfg_path, config_class cfg)
         {
             string cert_zip = cfg.cert_zip;
             string zip = zip_exe;
@@ -268,7 +269,7 @@ namespace WindowsFormsApp2
                     catch
                     {
                         MessageBox.Show("Unable to update directory");
-                        return;
+                        return "fail";
                     }
                 }
 
@@ -282,7 +283,7 @@ namespace WindowsFormsApp2
                 if (Directory.Exists(cfg_path) == false)
                 {
                     MessageBox.Show("ERROR: Unable to create cert directory");
-                    return;
+                    return "fail";
                 }
 
                 if (File.Exists(cert_zip))
@@ -296,6 +297,7 @@ namespace WindowsFormsApp2
                     if (p != null)
                     {
                         p.WaitForExit();
+                        p.Dispose();
                     }
 
                     System.Threading.Thread.Sleep(100);
@@ -305,13 +307,14 @@ namespace WindowsFormsApp2
             if (File.Exists(info_file) == false)
             {
                 MessageBox.Show("ERROR: Unable to extract certificates");
-                return;
+                return "fail";
             }
 
             z = read_zip_info(info_file);
             if (z.ca == "" || z.cname =="")
             {
                 MessageBox.Show("ERROR: Invalid certificate bundle");
+                return "fail";
             }
 
             string ovpn_file = cfg_path + @"\" + cfg.name + ".ovpn";
@@ -337,6 +340,7 @@ namespace WindowsFormsApp2
             }
 
             write_ovpn_file(ovpn_file, cfg_path, cfg, z);
+            return "ok";
         }
 
         private string validate_int_val(string v, int min, int max)
@@ -513,9 +517,7 @@ namespace WindowsFormsApp2
                 Directory.CreateDirectory(node_cfg);
             }
 
-            write_vpn_config(node_cfg, cfg);
-
-            string rets = "ok";
+            string rets = write_vpn_config(node_cfg, cfg);
             string stamp_file = node_cfg + @"\config.stamp";
             try
             {

@@ -105,7 +105,7 @@ public class ClientTests : IDisposable
     }
 
     // Fills Add New Client with the alternate servers and two-factor authentication on, then presses Create.
-    static void add_client(Form1 form1, string name, string port)
+    static void add_client(Form1 form1, string name, string port, string bundle = null)
     {
         Form3 form3 = open_form3(form1, "Add Client");
         Assert.Equal("Add New Client", form3.Text);
@@ -119,7 +119,8 @@ public class ClientTests : IDisposable
         control<ComboBox>(form3, "comboBox_proto").SelectedItem = "TCP";
         control<ComboBox>(form3, "comboBox_cipher").SelectedItem = "3DES-192-CBC";
         control<ComboBox>(form3, "comboBox_auth").SelectedItem = "None";
-        control<TextBox>(form3, "textBox_cert").Text = make_bundle();
+        control<TextBox>(form3, "textBox_mtu").Text = "1400";
+        control<TextBox>(form3, "textBox_cert").Text = bundle ?? make_bundle();
         control<Button>(form3, "button_save").PerformClick();
     }
 
@@ -200,12 +201,21 @@ public class ClientTests : IDisposable
         string[] ovpn = File.ReadAllLines(Path.Combine(cfg, "alice.ovpn"));
         Assert.Equal(new[] { "remote vpn.example.org 1195", "remote alt1.example.org 1196" }, ovpn.Where(l => l.StartsWith("remote ")));
         foreach (string line in new[] { "proto tcp", "ca ca.crt", "cert alice.crt", "key alice.key", "tls-auth ta.key 1",
-            "cipher DES-EDE3-CBC", "auth none", "auth-user-pass" })
+            "cipher DES-EDE3-CBC", "auth none", "auth-user-pass", "tun-mtu 1400" })
         {
             Assert.Contains(line, ovpn);
         }
         Assert.DoesNotContain("explicit-exit-notify 1", ovpn);
         Assert.Equal(new[] { "Add Client", "alice" }, menu_texts(form1));
+    }
+
+    [Fact]
+    public void add_with_bundle_that_does_not_extract_reports_no_success()
+    {
+        add_client(open_form1(), "alice", "1195", Path.GetTempFileName());
+
+        Assert.Equal("ERROR: Unable to extract certificates", messages.Last());
+        Assert.False(File.Exists(Path.Combine(config, "alice", "alice.ovpn")));
     }
 
     [Theory]
