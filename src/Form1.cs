@@ -20,7 +20,7 @@ namespace WindowsFormsApp2
         public void create_top_menu_items()
         {
             string upath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-            string db_root = (upath + @"\ZennodorSSLVPN\db\");
+            string db_root = upath + @"\ZennodorSSLVPN\db\";
 
             menuStrip1.Items.Clear();
             menuStrip1.Items.Add("Add Client", null, (s, e) => open_form3("add", ""));

@@ -254,7 +254,6 @@ namespace WindowsFormsApp2
         private string write_vpn_config(string cfg_path, config_class cfg)
         {
             string cert_zip = cfg.cert_zip;
-            string zip = zip_exe;
             string info_file = cfg_path + @"\info.cfg";
             zip_info z;
             
@@ -292,7 +291,7 @@ namespace WindowsFormsApp2
                     string p_arg = "-q -d \"" + cfg_path + "\" \"" + cert_zip + "\"";
 
                     MessageBox.Show("Extracting zip file");
-                    Process p = Process.Start(zip, p_arg);
+                    Process p = Process.Start(zip_exe, p_arg);
 
                     if (p != null)
                     {
@@ -540,8 +539,6 @@ namespace WindowsFormsApp2
 
         private void delete_client()
         {
-            string client_name = this.client_name ;
-
             if (client_name == "")
             {
                 MessageBox.Show("ERROR:Name is empty");
@@ -707,11 +704,11 @@ namespace WindowsFormsApp2
                             break;
 
                         case "alt_server":
-                            this.checkBox_alt_server.Checked = (cfg[1] == "True") ? true : false;
+                            this.checkBox_alt_server.Checked = cfg[1] == "True";
                             break;
 
                         case "tf_auth":
-                            this.checkBox_tf_auth.Checked = (cfg[1] == "True") ? true : false;
+                            this.checkBox_tf_auth.Checked = cfg[1] == "True";
                             break;
 
                         case "mtu":
@@ -761,9 +758,9 @@ namespace WindowsFormsApp2
             this.comboBox_cipher.SelectedItem = "AES-128-CBC";
 
             string upath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-            db_root = (upath + @"\ZennodorSSLVPN\db\");
-            config_root = (upath + @"\ZennodorSSLVPN\config\");
-            zip_exe = (@"c:\Program Files/ZennodorSSLVPN/bin\unzip.exe");
+            db_root = upath + @"\ZennodorSSLVPN\db\";
+            config_root = upath + @"\ZennodorSSLVPN\config\";
+            zip_exe = @"c:\Program Files/ZennodorSSLVPN/bin\unzip.exe";
 
             string loc = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\" +
        "SOFTWARE\\Wow6432Node\\Zennodor", "zip_file", null);
