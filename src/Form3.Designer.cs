@@ -350,7 +350,7 @@ namespace WindowsFormsApp2
             this.textBox_client_name.Size = new System.Drawing.Size(150, 20);
             this.textBox_client_name.TabIndex = 0;
             this.textBox_client_name.TextChanged += new System.EventHandler(this.textBox_client_name_TextChanged);
-            this.textBox_client_name.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_client_name_KeyPress_1);
+            this.textBox_client_name.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_client_name_KeyPress);
             // 
             // openFileDialog1
             // 

@@ -805,7 +805,7 @@ namespace WindowsFormsApp2
 
         }
 
-        private void textBox_client_name_KeyPress_1(object sender, KeyPressEventArgs e)
+        private void textBox_client_name_KeyPress(object sender, KeyPressEventArgs e)
         {
             Regex regex = new Regex("[^a-zA-Z0-9\\s\\-_]");
 
